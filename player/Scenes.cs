@@ -7,5 +7,111 @@ static class Scenes
 {
     public static void Register()
     {
+        Engine.scenes["scene1"] = Scene1;
+    }
+
+    static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
+    {
+        GameObject go = new GameObject(name);
+        if (parent != null) go.transform.parent = parent.transform;
+        go.transform.localPosition = new Vector3(x, y, z);
+        return go;
+    }
+
+    static GameObject Size(this GameObject go, float x, float y)
+    {
+        go.transform.localScale = new Vector3(x, y, 1);
+        return go;
+    }
+
+    static GameObject Tag(this GameObject go, string tag)
+    {
+        go.tag = tag;
+        return go;
+    }
+
+    static GameObject Box(this GameObject go, bool on = true)
+    {
+        go.AddComponent<BoxCollider>().enabled = on;
+        return go;
+    }
+
+    static GameObject Sprite(this GameObject go, float alpha = 1)
+    {
+        go.AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, alpha);
+        return go;
+    }
+
+    static GameObject Tk(this GameObject go, float alpha = 1)
+    {
+        go.AddComponent<tk2dSprite>().color = new Color(1, 1, 1, alpha);
+        return go;
+    }
+
+    static GameObject Sound(this GameObject go)
+    {
+        go.AddComponent<AudioSource>();
+        return go;
+    }
+
+    static GameObject Off(this GameObject go)
+    {
+        go.SetActive(false);
+        return go;
+    }
+
+    /// <summary>A clickable tk2d button that sends the message, with the argument if given, to the target.</summary>
+    static GameObject Button(this GameObject go, GameObject target, string message, bool on = true, object argument = null)
+    {
+        tk2dButton button = go.AddComponent<tk2dButton>();
+        button.targetObject = target;
+        button.messageName = message;
+        button.messageArgument = argument;
+        button.enabled = on;
+        return go.Box();
+    }
+
+    /// <summary>The scene's own object, named after its script, with what every scene has: the
+    /// reward sets that sounding plays, the Arrow hint and the Next button waiting below the screen.</summary>
+    static T Script<T>(string name) where T : MonoBehaviour, new()
+    {
+        GameObject scene = Make(name, 0, 0);
+        GameObject particles = Make("particles", 0, 0);
+        particles.AddComponent<sounding>();
+        for (int i = 1; i <= 10; i++)
+        {
+            Make("greet" + i, 0, 0, particles).Sound();
+            Make("task" + i, 0, 0, particles).Sound();
+            Make("pr" + i, 0, 0, particles).AddComponent<ParticleSystem>();
+        }
+        Make("Arrow", 0, 3, null, 1).Tk();
+        Make("Next", 4.07f, -6, null, -1).Button(scene, "next_btn");
+        return scene.AddComponent<T>();
+    }
+
+    /// <summary>Cleaning the room: the mop scrubs four dirt spots along y = -2 (its head hangs one
+    /// unit below it), the cleaner five window spots along y = 1.5; behind the door, the cloth has a
+    /// stain at (0, -1) and the brush a cobweb at (0, 2.8). The tools wait off screen at x = 10.</summary>
+    static void Scene1()
+    {
+        scene1 script = Script<scene1>("scene1");
+        GameObject mop = Make("mop", 10, 0.27f);
+        Make("mops", 0, -1, mop).Size(1, 0.4f).Box().AddComponent<colider1>();
+        foreach (string tool in new[] { "cleaner", "cloth", "brush" }) Make(tool, 10, 0.27f).AddComponent<colider1>();
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject dirt = Make("dirt" + i, -3 + 1.5f * i, -2).Size(0.5f, 0.5f).Tag("tag2").Tk().Box();
+            Make("mud" + i, 0, 0, dirt).AddComponent<MeshRenderer>();
+        }
+        for (int i = 0; i < 5; i++) Make("window" + i, -3 + 1.5f * i, 1.5f).Size(0.5f, 0.5f).Tag("tag4").Sprite(0).Box();
+        script.bg1 = Make("bg1", 0, 0).Sprite();
+        Make("stain", 0, -1, script.bg1).Size(0.5f, 0.5f).Tag("tag2").Sprite().Box();
+        Make("cobweb", 0, 2.8f, script.bg1).Size(0.5f, 0.5f).Tag("tag3").Sprite().Box();
+        script.bg1.Off();
+        for (int i = 1; i <= 5; i++) Make("drop" + i, -4.5f + 0.5f * i, 3).Sprite().AddComponent<wtdrop>();
+        Make("Arrow5", 0, 2.2f, null, 1).Tk();
+        Make("Arrow6", 0, 3.1f, null, 1).Tk();
+        Make("dor", -0.76f, 1.1f, null, -0.5f).Size(0.8f, 1.4f).Button(script.gameObject, "btn_dor", false);
+        Make("Cleaning", 0, 0).Sound();
     }
 }
