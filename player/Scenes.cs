@@ -1,6 +1,7 @@
 // The scenes' objects, built in code in place of Unity's scene files: each builder makes the
 // objects that the scene's scripts look up, with their tags, components and wiring, placed so that
 // the scene can be played through. Art is blank: every sprite is a 1 x 1 placeholder.
+using System;
 using UnityEngine;
 
 static class Scenes
@@ -8,6 +9,7 @@ static class Scenes
     public static void Register()
     {
         Engine.scenes["scene1"] = Scene1;
+        Engine.scenes["scene8"] = Scene8;
     }
 
     static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
@@ -89,6 +91,17 @@ static class Scenes
         return scene.AddComponent<T>();
     }
 
+    /// <summary>The shirt variants, inactive, wired to the scene script's fields m1 to m5 and m11 to m15.</summary>
+    static void Variants(MonoBehaviour script, Func<int, string> name, Action<GameObject, int> fill = null)
+    {
+        foreach (int k in new[] { 1, 2, 3, 4, 5, 11, 12, 13, 14, 15 })
+        {
+            GameObject shirt = Make(name(k), 0, 0).Sprite();
+            fill?.Invoke(shirt, k);
+            script.GetType().GetField("m" + k).SetValue(script, shirt.Off());
+        }
+    }
+
     /// <summary>Cleaning the room: the mop scrubs four dirt spots along y = -2 (its head hangs one
     /// unit below it), the cleaner five window spots along y = 1.5; behind the door, the cloth has a
     /// stain at (0, -1) and the brush a cobweb at (0, 2.8). The tools wait off screen at x = 10.</summary>
@@ -113,5 +126,26 @@ static class Scenes
         Make("Arrow6", 0, 3.1f, null, 1).Tk();
         Make("dor", -0.76f, 1.1f, null, -0.5f).Size(0.8f, 1.4f).Button(script.gameObject, "btn_dor", false);
         Make("Cleaning", 0, 0).Sound();
+    }
+
+    /// <summary>Cutting the shirt: each variant mK holds "btK" (the piece that goes away, with
+    /// "shirt" + selection in it) and "sh" + selection, its first two children. The chalk and then
+    /// the scissors arrive at (2.51, -2.19) and trace the four guides along y = 1, child 0 at x = 1
+    /// and each next one a unit further left.</summary>
+    static void Scene8()
+    {
+        scene8 script = Script<scene8>("scene8");
+        Variants(script, k => "m" + k, (shirt, k) =>
+        {
+            GameObject piece = Make("bt" + k, 0, 0, shirt).Sprite();
+            Make("shirt" + k % 10, 0, 0, piece).Sprite();
+            Make("sh" + k % 10, 0, 0, shirt).Sprite();
+        });
+        GameObject alines = Make("alines", 0, 0);
+        for (int i = 0; i < 4; i++) Make("aline" + i, 1 - i, 1, alines).Size(0.3f, 0.3f).Tag("tag1").Sprite(0.3f).Box(false);
+        Make("chalk", 8.67f, 0.64f).Sprite().Box();
+        Make("sz", 8.67f, 0.64f).Sprite().Box();
+        Make("c1", -4, -2.5f).Tk().Button(script.gameObject, "step2", false);
+        Make("c2", -2.5f, -2.5f).Tk().Button(script.gameObject, "step6", false);
     }
 }
