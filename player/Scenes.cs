@@ -10,6 +10,7 @@ static class Scenes
     {
         Engine.scenes["scene1"] = Scene1;
         Engine.scenes["scene8"] = Scene8;
+        Engine.scenes["scene9"] = Scene9;
     }
 
     static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
@@ -147,5 +148,24 @@ static class Scenes
         Make("sz", 8.67f, 0.64f).Sprite().Box();
         Make("c1", -4, -2.5f).Tk().Button(script.gameObject, "step2", false);
         Make("c2", -2.5f, -2.5f).Tk().Button(script.gameObject, "step6", false);
+    }
+
+    /// <summary>Sewing: each shirt variant holds its own ten guides in a row, child 0 at its centre
+    /// and each next one half a unit further left, so that dragging the shirt to the right passes
+    /// them in order under the needle at (1, 0).</summary>
+    static void Scene9()
+    {
+        scene9 script = Script<scene9>("scene9");
+        Variants(script, k => "shirt" + k, (shirt, k) =>
+        {
+            GameObject alines = Make("alines", 0, 0, shirt);
+            for (int i = 0; i < 10; i++) Make("aline" + i, -0.5f * i, 0, alines).Size(0.2f, 0.2f).Tag("tag1").Sprite(0).Box(false);
+        });
+        Make("needle", 1, 0).Size(0.2f, 0.2f).Box().AddComponent<colider9>();
+        Make("mac", 1, 1).AddComponent<Animator>();
+        Make("sew", 0, 0).Sound();
+        GameObject ind = Make("ind", -3.75f, 2.8f);
+        for (int i = 0; i < 16; i++) Make("ind" + i, 0.5f * i, 0, ind).Size(0.3f, 0.3f).Sprite();
+        Make("Arrow1", 1, 0.6f, null, 1).Tk();
     }
 }

@@ -17,3 +17,16 @@ sealed class Log : IDisposable
 
     public void Dispose() { Console.SetOut(console); }
 }
+
+static class Choose
+{
+    /// <summary>Makes the earlier scenes' choices on an empty scene, so that no scene still
+    /// starting reads them, then loads the scene.</summary>
+    public static void Load(string scene, int character, int shirt)
+    {
+        Player.Load("empty");
+        GameManager.Instance.character = character;
+        GameManager.Instance.shirt_selection = shirt;
+        Player.Load(scene);
+    }
+}

@@ -5,9 +5,7 @@ public class Scene8Tests
 {
     static void Start(int character)
     {
-        GameManager.Instance.character = character;
-        GameManager.Instance.shirt_selection = 2;
-        Player.Load("scene8");
+        Choose.Load("scene8", character, 2);
         Player.Wait(0.1f);
         Player.Click("c1");
         Player.Wait(1.2f);
