@@ -11,6 +11,7 @@ static class Scenes
         Engine.scenes["scene1"] = Scene1;
         Engine.scenes["scene8"] = Scene8;
         Engine.scenes["scene9"] = Scene9;
+        Engine.scenes["scene10"] = Scene10;
     }
 
     static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
@@ -167,5 +168,19 @@ static class Scenes
         GameObject ind = Make("ind", -3.75f, 2.8f);
         for (int i = 0; i < 16; i++) Make("ind" + i, 0.5f * i, 0, ind).Size(0.3f, 0.3f).Sprite();
         Make("Arrow1", 1, 0.6f, null, 1).Tk();
+    }
+
+    /// <summary>Marking with chalk: the chalk comes in to (3.48, -1.42) and is rubbed over the spot
+    /// at (0, 0) while the fill bar grows.</summary>
+    static void Scene10()
+    {
+        scene10 script = Script<scene10>("scene10");
+        Make("fill", -4, 2.5f).AddComponent<tk2dClippedSprite>();
+        Variants(script, k => "m" + k);
+        Make("c1", -4, -2.5f).Tk().Button(script.gameObject, "step2", false);
+        Make("chalk", 8, -1.42f).Sprite().Box().AddComponent<colider10>();
+        Make("spot", 0, 0).Size(0.5f, 0.5f).Tag("tag2").Sprite().Box();
+        Make("Arrow1", 3.48f, -0.6f, null, 1).Tk(0);
+        Make("pres", 0, 0).Sound();
     }
 }
