@@ -12,6 +12,7 @@ static class Scenes
         Engine.scenes["scene8"] = Scene8;
         Engine.scenes["scene9"] = Scene9;
         Engine.scenes["scene10"] = Scene10;
+        Engine.scenes["scene11"] = Scene11;
     }
 
     static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
@@ -182,5 +183,31 @@ static class Scenes
         Make("spot", 0, 0).Size(0.5f, 0.5f).Tag("tag2").Sprite().Box();
         Make("Arrow1", 3.48f, -0.6f, null, 1).Tk(0);
         Make("pres", 0, 0).Sound();
+    }
+
+    /// <summary>Sewing on a button: the six buttons wait in a row along y = -2.6, each with its
+    /// target "buttonNa" one above it at y = 1. The needle comes in to (-3.9, 0) with its tip "ned1"
+    /// 0.6 to its right; the hole is at (-1, 0).</summary>
+    static void Scene11()
+    {
+        scene11 script = Script<scene11>("scene11");
+        Variants(script, k => "m" + k);
+        for (int i = 1; i <= 6; i++)
+        {
+            script.GetType().GetField("bg" + i).SetValue(script, Make("bg" + i, 0, 0).Sprite().Off());
+            Make("button" + i, -3.5f + 1.2f * (i - 1), -2.6f).Sprite();
+            Make("button" + i + "a", -3.5f + 1.2f * (i - 1), 1).Sprite(0);
+        }
+        Make("click", 0, 0).Sound();
+        GameObject needle = Make("needle", -6, 2).Sprite();
+        Make("ned1", 0.6f, 0, needle).Size(0.2f, 0.2f).Box().AddComponent<colider11>();
+        Make("hole", -1, 0).Size(0.3f, 0.3f).Tag("tag2").Box();
+        GameObject threading = Make("threading", 0, 0, Make("nedle", -1, 0.5f)).Sprite(0);
+        threading.AddComponent<nedls>();
+        Animator clip = threading.AddComponent<Animator>();
+        clip.clipEvents = new[] { "thread", "step1" };
+        clip.enabled = false;
+        Make("thread", -1, 0.5f).Sprite(0);
+        Make("Arrow1", -3.9f, 0.8f, null, 1).Tk(0);
     }
 }
