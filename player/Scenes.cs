@@ -13,6 +13,7 @@ static class Scenes
         Engine.scenes["scene9"] = Scene9;
         Engine.scenes["scene10"] = Scene10;
         Engine.scenes["scene11"] = Scene11;
+        Engine.scenes["scene12"] = Scene12;
     }
 
     static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
@@ -209,5 +210,46 @@ static class Scenes
         clip.enabled = false;
         Make("thread", -1, 0.5f).Sprite(0);
         Make("Arrow1", -3.9f, 0.8f, null, 1).Tk(0);
+    }
+
+    /// <summary>Building the gift box: the five shapes in a column at x = -4.2; the outer panels
+    /// around the centre (top at y = 2.5, bottom at -2.5, left at x = -2.5, right at 2.5) fold in on
+    /// a swipe towards the centre; box2 waits above the screen with the inner panels 1.6 from its
+    /// centre. Then the decorations, in a column at x = -4.2, go onto the four pieces at x = 3.5
+    /// (grid2) and onto the target at (3.5, 0) (grid3).</summary>
+    static void Scene12()
+    {
+        Make("swipe", 0, 0).AddComponent<Swipe>();
+        scene12 script = Script<scene12>("scene12");
+        script.grid1 = Make("grid1", 0, 0);
+        for (int i = 1; i <= 5; i++)
+            Make("shape" + i, -4.2f, 3.2f - i, script.grid1).Button(script.gameObject, "step2", false, i).AddComponent<tk2dSprite>().color = new Color(i / 5f, 1 - i / 5f, 0.5f, 1);
+        Make("top", 0, 2.5f).Size(2, 1).Sprite();
+        Make("bottom", 0, -2.5f).Size(2, 1).Sprite();
+        Make("left", -2.5f, 0).Size(1, 2).Sprite();
+        Make("right", 2.5f, 0).Size(1, 2).Sprite();
+        GameObject box2 = Make("box2", 0.01f, 6);
+        Make("tops", 0, 1.6f, box2).Size(1.5f, 0.6f).Sprite(0).Box(false);
+        Make("bottoms", 0, -1.6f, box2).Size(1.5f, 0.6f).Sprite(0).Box(false);
+        Make("rights", 1.6f, 0, box2).Size(0.6f, 1.5f).Sprite(0).Box(false);
+        Make("lefts", -1.6f, 0, box2).Size(0.6f, 1.5f).Sprite(0).Box(false);
+        Make("Arrow1", 0, 3.2f, null, 1).Tk();
+        Make("Arrow2", 3.2f, 0, null, 1).Tk();
+        Make("Arrow3", -3.2f, 0, null, 1).Tk();
+        Make("Arrow4", 0, -3.2f, null, 1).Tk();
+        script.grid2 = Make("grid2", 0, 0);
+        script.grid3 = Make("grid3", 0, 0);
+        foreach (GameObject grid in new[] { script.grid2, script.grid3 })
+            for (int i = 1; i <= 6; i++)
+            {
+                GameObject decoration = Make("dec" + i, -4.2f, 3.5f - i, grid).Tag(grid == script.grid2 ? "tag1" : "tag3").Box();
+                decoration.AddComponent<SpriteRenderer>().color = new Color(1, i / 6f, 1 - i / 6f, 1);
+                decoration.AddComponent<colider12>();
+            }
+        for (int i = 0; i < 4; i++) Make("pattern" + i, 0, 0, Make("piece" + i, 3.5f, 2 - 1.5f * i, script.grid2).Size(0.5f, 0.5f).Tag("tag2").Sprite().Box()).AddComponent<MeshRenderer>();
+        Make("target", 3.5f, 0, script.grid3).Tag("tag4").Sprite(0).Box();
+        script.grid2.Off();
+        script.grid3.Off();
+        Make("meas", 0, 0).Sound();
     }
 }
