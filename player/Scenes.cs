@@ -14,6 +14,7 @@ static class Scenes
         Engine.scenes["scene10"] = Scene10;
         Engine.scenes["scene11"] = Scene11;
         Engine.scenes["scene12"] = Scene12;
+        Engine.scenes["scene13"] = Scene13;
     }
 
     static GameObject Make(string name, float x, float y, GameObject parent = null, float z = 0)
@@ -251,5 +252,20 @@ static class Scenes
         script.grid2.Off();
         script.grid3.Off();
         Make("meas", 0, 0).Sound();
+    }
+
+    /// <summary>Paying with notes: the four notes in a row along y = -2.5, each with a spot to be
+    /// dropped on above it at y = 1; they glide from there to coin1, rs1 and rs2 along the top.</summary>
+    static void Scene13()
+    {
+        Script<scene13>("scene13");
+        for (int i = 1; i <= 4; i++)
+        {
+            Make("note" + i, -3.5f + 1.5f * (i - 1), -2.5f).Tag("tag1").Sprite().Box().AddComponent<colider13>();
+            Make("spot" + i, -3.5f + 1.5f * (i - 1), 1).Size(0.5f, 0.5f).Tag("tag2").Box();
+        }
+        Make("coin1", -2, 2.6f);
+        Make("rs1", 0.5f, 2.6f);
+        Make("rs2", 2.5f, 2.6f);
     }
 }
