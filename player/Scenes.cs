@@ -155,15 +155,15 @@ static class Scenes
     }
 
     /// <summary>Sewing: each shirt variant holds its own ten guides in a row, child 0 at its centre
-    /// and each next one half a unit further left, so that dragging the shirt to the right passes
-    /// them in order under the needle at (1, 0).</summary>
+    /// and each next one 0.4 further left, so that dragging the shirt to the right passes them in
+    /// order under the needle at (1, 0); the last is under it with the shirt at x = 4.6.</summary>
     static void Scene9()
     {
         scene9 script = Script<scene9>("scene9");
         Variants(script, k => "shirt" + k, (shirt, k) =>
         {
             GameObject alines = Make("alines", 0, 0, shirt);
-            for (int i = 0; i < 10; i++) Make("aline" + i, -0.5f * i, 0, alines).Size(0.2f, 0.2f).Tag("tag1").Sprite(0).Box(false);
+            for (int i = 0; i < 10; i++) Make("aline" + i, -0.4f * i, 0, alines).Size(0.2f, 0.2f).Tag("tag1").Sprite(0).Box(false);
         });
         Make("needle", 1, 0).Size(0.2f, 0.2f).Box().AddComponent<colider9>();
         Make("mac", 1, 1).AddComponent<Animator>();

@@ -18,9 +18,7 @@ public class drag8 : drag1
 			Transform alines = GameObject.Find("alines").transform;
 			if(GameManager.Instance.count < alines.childCount)
 			{
-				// The next guide is armed and shown at 30% alpha as a hint.
 				alines.GetChild(GameManager.Instance.count).GetComponent<BoxCollider>().enabled = true;
-				alines.GetChild(GameManager.Instance.count).GetComponent<SpriteRenderer>().color = new Color(1,1,1,0.3f);
 			}
 			else
 			{

@@ -56,5 +56,6 @@ public class Scene8Tests
         Player.Drag(2.51f, -2.19f, 2.5f, 1, 1.5f, 1);
         Assert.Equal(1, GameManager.Instance.count);
         Assert.True(Armed(1));
+        Assert.Equal(1, GameObject.Find("alines").transform.GetChild(1).GetComponent<SpriteRenderer>().color.a);
     }
 }

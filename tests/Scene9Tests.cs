@@ -10,7 +10,7 @@ public class Scene9Tests
     }
 
     /// <summary>Drags the shirt right until guide number count (from 1) is under the needle.</summary>
-    static void SewTo(int count) { Player.Drag(0, 0.3f, 1 + 0.5f * (count - 1), 0.3f); }
+    static void SewTo(int count) { Player.Drag(0, 0.3f, 1 + 0.4f * (count - 1), 0.3f); }
 
     static bool Green(int marker) { return GameObject.Find("ind").transform.GetChild(marker).GetComponent<SpriteRenderer>().color.r == 0; }
 
