@@ -2,9 +2,8 @@ using UnityEngine;
 using DG.Tweening;
 
 /// <summary>
-/// Logs drag direction while the left button or a touch is held. Every enabled check sets
-/// previousPos, so with several flags on, later checks compare the point with itself and report no
-/// movement.
+/// Logs drag direction while the left button or a touch is held. Every enabled check compares the
+/// point with the one of the last frame, which is kept once all checks have run.
 /// </summary>
 public class FingerMovement : MonoBehaviour {
 
@@ -47,7 +46,6 @@ public class FingerMovement : MonoBehaviour {
                 {
                     Debug.Log("Moving on the - X-axis");
                 }
-                previousPos = location;
             }
             if (vertical)
             {
@@ -71,7 +69,6 @@ public class FingerMovement : MonoBehaviour {
                     });
 
                 }
-                previousPos = location;
             }
             if (Q1)
             {
@@ -81,7 +78,6 @@ public class FingerMovement : MonoBehaviour {
 
                     Debug.Log("Moving on the Q1");
                 }
-                previousPos = location;
             }
             if (Q2)
             {
@@ -91,7 +87,6 @@ public class FingerMovement : MonoBehaviour {
 
                     Debug.Log("Moving on the Q2");
                 }
-                previousPos = location;
             }
             if (Q3)
             {
@@ -101,7 +96,6 @@ public class FingerMovement : MonoBehaviour {
 
                     Debug.Log("Moving on the Q3");
                 }
-                previousPos = location;
             }
             if (Q4)
             {
@@ -111,8 +105,8 @@ public class FingerMovement : MonoBehaviour {
 
                     Debug.Log("Moving on the Q4");
                 }
-                previousPos = location;
             }
+            previousPos = location;
 
 
         }

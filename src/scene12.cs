@@ -10,8 +10,8 @@ public class scene12 : MonoBehaviour {
 	public GameObject grid1, grid2, grid3;
     bool ismousemove;
     /// <summary>
-    /// Guards for the first set of panels; each clears once its panel is swiped so a second swipe
-    /// cannot move it or add to the count again.
+    /// Guards for the first set of panels; each clears once its panel is swiped or placed through
+    /// step3, so a later swipe cannot move it or add to the count again.
     /// </summary>
     bool top1 = true, bottom1 = true, right1 = true, left1 = true;
     /// <summary>
@@ -52,11 +52,9 @@ public class scene12 : MonoBehaviour {
             Debug.Log("" + GameManager.Instance.count);
             if (temp == 1)
             {
-                GameManager.Instance.count++;
+                GameManager.Instance.count++; top1 = false;
                 GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 GameObject.Find("top").GetComponent<SpriteRenderer>().flipY = true;
-                // Unlike the swipe path in TouchY, this does not clear the top1 guard, so a later
-                // swipe on the same panel can add to the count again.
                 GameObject.Find("top").transform.DOMove(new Vector3(gameObject.transform.position.x, 0.96f, 0), .1f).OnComplete(() =>
                 {
                 });
@@ -64,7 +62,7 @@ public class scene12 : MonoBehaviour {
 
             else if (temp == 2)
             {
-                GameManager.Instance.count++;
+                GameManager.Instance.count++; bottom1 = false;
                 GameObject.Find("Arrow4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 GameObject.Find("bottom").GetComponent<SpriteRenderer>().flipY = false;
                 GameObject.Find("bottom").transform.DOMove(new Vector3(0.04f, -0.99f, 0), .1f).OnComplete(() =>
@@ -73,7 +71,7 @@ public class scene12 : MonoBehaviour {
             }
             else if (temp == 3)
             {
-                GameManager.Instance.count++;
+                GameManager.Instance.count++; right1 = false;
 
                 GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 GameObject.Find("left").GetComponent<SpriteRenderer>().flipY = true;
@@ -83,7 +81,7 @@ public class scene12 : MonoBehaviour {
             }
             else if (temp == 4)
             {
-                GameManager.Instance.count++;
+                GameManager.Instance.count++; left1 = false;
 
                 GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 GameObject.Find("right").GetComponent<SpriteRenderer>().flipY = false;

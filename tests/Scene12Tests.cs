@@ -58,4 +58,20 @@ public class Scene12Tests
         Assert.True(GameObject.Find("tops").GetComponent<BoxCollider>().enabled);
         Assert.Equal(picked, GameObject.Find("top").GetComponent<SpriteRenderer>().color);
     }
+
+    [Fact]
+    public void APanelPlacedByStep3IsNotCountedAgainWhenSwiped()
+    {
+        Player.Load("scene12");
+        Player.Wait(0.1f);
+        scene12 script = GameObject.Find("scene12").GetComponent<scene12>();
+        for (int panel = 1; panel <= 4; panel++) script.step3(panel);
+        Player.Wait(0.2f);
+        Fold(0, 1.3f, 0, -1);
+        Player.Wait(0.2f);
+        Assert.Equal(4, GameManager.Instance.count);
+        Player.Click("shape1");
+        Player.Wait(1.7f);
+        Assert.Equal(0.03f, GameObject.Find("box2").transform.position.y, 3);
+    }
 }
