@@ -71,7 +71,7 @@ public class scene12 : MonoBehaviour {
             }
             else if (temp == 3)
             {
-                GameManager.Instance.count++; right1 = false;
+                GameManager.Instance.count++; left1 = false;
 
                 GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 GameObject.Find("left").GetComponent<SpriteRenderer>().flipY = true;
@@ -81,7 +81,7 @@ public class scene12 : MonoBehaviour {
             }
             else if (temp == 4)
             {
-                GameManager.Instance.count++; left1 = false;
+                GameManager.Instance.count++; right1 = false;
 
                 GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                 GameObject.Find("right").GetComponent<SpriteRenderer>().flipY = false;
@@ -233,11 +233,9 @@ public class scene12 : MonoBehaviour {
             }
             else if (GameObject.Find("right").GetComponent<SpriteRenderer>().bounds.Contains(pos3))
             {
-                // The "right" panel is guarded by left1 and the "left" panel by right1; the names
-                // are crossed but each panel still has its own guard.
-                if (Swipe.Instance.IsSwiping(SwipeDirection.Left) && left1)
+                if (Swipe.Instance.IsSwiping(SwipeDirection.Left) && right1)
                 {
-                    print("bottom"); left1 = false; ismousemove = false;
+                    print("bottom"); right1 = false; ismousemove = false;
                     GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                     GameObject.Find("right").GetComponent<SpriteRenderer>().flipY = false;
                     GameObject.Find("right").transform.DOMove(new Vector3(1.02f, 0.04f, 0), .1f).OnComplete(() =>
@@ -252,9 +250,9 @@ public class scene12 : MonoBehaviour {
             else if (GameObject.Find("left").GetComponent<SpriteRenderer>().bounds.Contains(pos3))
             {
 
-                if (Swipe.Instance.IsSwiping(SwipeDirection.Right) && right1)
+                if (Swipe.Instance.IsSwiping(SwipeDirection.Right) && left1)
                 {
-                    print("bottom"); right1 = false; ismousemove = false;
+                    print("bottom"); left1 = false; ismousemove = false;
                     GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                     GameObject.Find("left").GetComponent<SpriteRenderer>().flipY = true;
                     GameObject.Find("left").transform.DOMove(new Vector3(-1.04f, 0.04f, 0), .1f).OnComplete(() =>
@@ -296,11 +294,11 @@ public class scene12 : MonoBehaviour {
                     });
                 }
             }
-            else if (GameObject.Find("rights").GetComponent<SpriteRenderer>().bounds.Contains(pos3) && lefts1)
+            else if (GameObject.Find("rights").GetComponent<SpriteRenderer>().bounds.Contains(pos3) && rights1)
             {
-                if (Swipe.Instance.IsSwiping(SwipeDirection.Left) && lefts1)
+                if (Swipe.Instance.IsSwiping(SwipeDirection.Left) && rights1)
                 {
-                    print("bottom"); lefts1 = false; ismousemove = false;
+                    print("bottom"); rights1 = false; ismousemove = false;
                     GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                     GameObject.Find("rights").GetComponent<SpriteRenderer>().flipY = false;
                     GameObject.Find("rights").transform.DOMove(new Vector3(0.71f, 0.04f, 0), .1f).OnComplete(() =>
@@ -312,11 +310,11 @@ public class scene12 : MonoBehaviour {
                 }
 
             }
-            else if (GameObject.Find("lefts").GetComponent<SpriteRenderer>().bounds.Contains(pos3) && rights1)
+            else if (GameObject.Find("lefts").GetComponent<SpriteRenderer>().bounds.Contains(pos3) && lefts1)
             {
-                if (Swipe.Instance.IsSwiping(SwipeDirection.Right) && rights1)
+                if (Swipe.Instance.IsSwiping(SwipeDirection.Right) && lefts1)
                 {
-                    print("bottom"); rights1 = false; ismousemove = false;
+                    print("bottom"); lefts1 = false; ismousemove = false;
                     GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                     // This panel is mirrored on X, while the other panels are mirrored on Y.
                     GameObject.Find("lefts").GetComponent<SpriteRenderer>().flipX = true;
