@@ -30,27 +30,27 @@ public class scene12 : MonoBehaviour {
         }
 
     }
-    private void step2(int temp)
+    private void step2(int shape)
     {
         GameManager.Instance.cement = true;
-        // Every outer panel takes the colour of the chosen shape, so temp must name an existing
+        // Every outer panel takes the colour of the chosen shape, so shape must number an existing
         // "shape" object (1 to 5 are the ones enabled in Start).
-        GameObject.Find("top").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + temp).GetComponent<tk2dSprite>().color;
-        GameObject.Find("bottom").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + temp).GetComponent<tk2dSprite>().color;
-        GameObject.Find("left").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + temp).GetComponent<tk2dSprite>().color;
-        GameObject.Find("right").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + temp).GetComponent<tk2dSprite>().color;
+        GameObject.Find("top").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + shape).GetComponent<tk2dSprite>().color;
+        GameObject.Find("bottom").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + shape).GetComponent<tk2dSprite>().color;
+        GameObject.Find("left").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + shape).GetComponent<tk2dSprite>().color;
+        GameObject.Find("right").GetComponent<SpriteRenderer>().color = GameObject.Find("shape" + shape).GetComponent<tk2dSprite>().color;
         // Sets cement before calling step4, since step4 only moves on when cement is true and the
         // count is 4.
         Invoke("step4", 0.5f);
     }
-    public void step3(int temp)
+    public void step3(int panel)
     {
         // Counts 0 to 3 place one more panel; once the count passes 3 the call goes to step4
         // instead.
         if (GameManager.Instance.count <= 3)
         {
             Debug.Log("" + GameManager.Instance.count);
-            if (temp == 1)
+            if (panel == 1)
             {
                 GameManager.Instance.count++; top1 = false;
                 GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -60,7 +60,7 @@ public class scene12 : MonoBehaviour {
                 });
             }
 
-            else if (temp == 2)
+            else if (panel == 2)
             {
                 GameManager.Instance.count++; bottom1 = false;
                 GameObject.Find("Arrow4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -69,7 +69,7 @@ public class scene12 : MonoBehaviour {
                 {
                 });
             }
-            else if (temp == 3)
+            else if (panel == 3)
             {
                 GameManager.Instance.count++; left1 = false;
 
@@ -79,7 +79,7 @@ public class scene12 : MonoBehaviour {
                 {
                 });
             }
-            else if (temp == 4)
+            else if (panel == 4)
             {
                 GameManager.Instance.count++; right1 = false;
 
