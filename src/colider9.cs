@@ -156,8 +156,8 @@ public class colider9 : MonoBehaviour {
 							}
 							return ;
 						}}
-					// Reached only when no branch above matched, which means a character value
-					// other than 1 to 4.
+					// Reached when no branch above matched: shirt 1 for characters 1 and 2, or a character
+					// value other than 1 to 4.
 					if(GameManager.Instance.count ==1 || GameManager.Instance.count ==5 ||GameManager.Instance.count ==9 ||GameManager.Instance.count ==11 ||GameManager.Instance.count ==21 ||GameManager.Instance.count ==29 ||GameManager.Instance.count ==40 ||GameManager.Instance.count ==42 ||GameManager.Instance.count ==45 ||GameManager.Instance.count ==51 ||GameManager.Instance.count ==58 ||GameManager.Instance.count ==55||GameManager.Instance.count ==62  ){
 						Debug .Log("ALINES" );
 						GameObject .Find ("ind").transform.GetChild( GameManager .Instance .counter ).GetComponent<SpriteRenderer >().color = new Color(0,1,0,1) ;

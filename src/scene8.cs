@@ -115,7 +115,7 @@ public class scene8 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The pulsing c1 button starts the chalk step. The button's message presumably reaches step2,
+	/// The pulsing c1 button starts the chalk step. The button's message is step2,
 	/// which pauses the pulse and disables the button so that a second tap cannot start the chain
 	/// again.
 	/// </summary>
